@@ -61,6 +61,7 @@ public sealed class MainForm2 : Form
 
 	public MainForm2()
 	{
+		InitializeComponent();
 		Initialize();
 	}
 

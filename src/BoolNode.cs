@@ -1,0 +1,29 @@
+using System;
+
+internal sealed class BoolNode : ValueNode
+{
+	private bool value;
+
+	public bool wv()
+	{
+		return value;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object BoxedValue()
+	{
+		return wv();
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void StoreValue(object a)
+	{
+		value = Convert.ToBoolean(a);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind Kind()
+	{
+		return ValueKind.Boolean;
+	}
+}

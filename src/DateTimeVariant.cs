@@ -1,0 +1,29 @@
+using System;
+
+internal sealed class DateTimeVariant : ValueNode
+{
+	private DateTime value;
+
+	public DateTime aar()
+	{
+		return value;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object BoxedValue()
+	{
+		return aar();
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void StoreValue(object a)
+	{
+		value = Convert.ToDateTime(a);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind Kind()
+	{
+		return ValueKind.DateTime;
+	}
+}

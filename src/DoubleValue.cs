@@ -1,0 +1,29 @@
+using System;
+
+internal sealed class DoubleValue : ValueNode
+{
+	private uint value;
+
+	public uint aly()
+	{
+		return value;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object BoxedValue()
+	{
+		return aly();
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void StoreValue(object a)
+	{
+		value = Convert.ToUInt32(a);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind Kind()
+	{
+		return ValueKind.UInt32;
+	}
+}

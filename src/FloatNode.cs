@@ -1,0 +1,29 @@
+using System;
+
+internal sealed class FloatNode : ValueNode
+{
+	private float value;
+
+	public float alw()
+	{
+		return value;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object BoxedValue()
+	{
+		return alw();
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void StoreValue(object a)
+	{
+		value = Convert.ToSingle(a);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind Kind()
+	{
+		return ValueKind.Single;
+	}
+}

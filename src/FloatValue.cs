@@ -1,0 +1,29 @@
+using System;
+
+internal sealed class FloatValue : ValueNode
+{
+	private ushort value;
+
+	public ushort aie()
+	{
+		return value;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object BoxedValue()
+	{
+		return aie();
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void StoreValue(object a)
+	{
+		value = Convert.ToUInt16(a);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind Kind()
+	{
+		return ValueKind.UInt16;
+	}
+}

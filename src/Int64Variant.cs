@@ -1,0 +1,29 @@
+using System;
+
+internal sealed class Int64Variant : ValueNode
+{
+	private long value;
+
+	public long aat()
+	{
+		return value;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object BoxedValue()
+	{
+		return aat();
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void StoreValue(object a)
+	{
+		value = Convert.ToInt64(a);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind Kind()
+	{
+		return ValueKind.Int64;
+	}
+}

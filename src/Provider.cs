@@ -1,0 +1,5 @@
+internal abstract class Provider
+{
+	[System.Runtime.CompilerServices.SpecialName]
+	public abstract Descriptor CreateDescriptor();
+}

@@ -1,0 +1,29 @@
+using System;
+
+internal sealed class SByteVariant : ValueNode
+{
+	private sbyte value;
+
+	public sbyte afn()
+	{
+		return value;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override object BoxedValue()
+	{
+		return afn();
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override void StoreValue(object a)
+	{
+		value = Convert.ToSByte(a);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public override ValueKind Kind()
+	{
+		return ValueKind.SByte;
+	}
+}

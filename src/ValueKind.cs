@@ -1,0 +1,26 @@
+internal enum ValueKind
+{
+	Null,
+	Boolean,
+	SByte,
+	Byte,
+	Int16,
+	UInt16,
+	Int32,
+	UInt32,
+	Int64,
+	UInt64,
+	Single,
+	Double,
+	IntPtr,
+	UIntPtr,
+	DateTime,
+	String,
+	Object,
+	Array,
+	Pointer,
+	Reference,
+	Method,
+	Field,
+	Token
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal sealed class co
+{
+	public List<string> gl = new List<string>();
+}
