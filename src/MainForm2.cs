@@ -239,7 +239,16 @@ public sealed class MainForm2 : Form
 		saveButton.TabIndex = 4;
 		saveButton.Text = "保存";
 		saveButton.UseVisualStyleBackColor = true;
-		saveButton.Click += OnProtocolSelected;
+		saveButton.Click += OnSaveClick;
+		protocolComboBox.SelectedIndexChanged += OnProtocolSelected;
+		pluginComboBox.SelectedIndexChanged += OnPluginSelected;
+		dataComboBox.SelectedIndexChanged += OnDataSelected;
+		propertyComboBox.SelectedIndexChanged += OnPropertySelected;
+		methodComboBox.SelectedIndexChanged += OnMethodSelected;
+		receivedComboBox.SelectedIndexChanged += OnReceivedEventSelected;
+		rawReceivedComboBox.SelectedIndexChanged += OnRawReceivedEventSelected;
+		notifySendingComboBox.SelectedIndexChanged += OnNotifySendingEventSelected;
+		base.Load += OnFormLoad;
 		tableLayoutPanel.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
 		tableLayoutPanel.ColumnCount = 6;
 		tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 13.22751f));
