@@ -4,7 +4,7 @@ internal static class TypeChecks
 {
 	public static readonly Type BooleanType;
 
-	public static readonly Type NullableDefinition;
+	public static readonly Type NullableDefinition = typeof(Nullable<>);
 
 	public static readonly Type UnsignedType;
 
