@@ -6,14 +6,19 @@ using Xunit;
 
 public class MainForm2Tests
 {
+	private static FieldInfo FieldOf(string name)
+	{
+		return typeof(MainForm2).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+	}
+
 	private static T Field<T>(MainForm2 form, string name)
 	{
-		return (T)typeof(MainForm2).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+		return (T)FieldOf(name).GetValue(form);
 	}
 
 	private static void SetSettings(MainForm2 form, string text)
 	{
-		typeof(MainForm2).GetField("settingsText", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, text);
+		FieldOf("settingsText").SetValue(form, text);
 		typeof(MainForm2).GetMethod("LoadSettings", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
 	}
 
@@ -63,7 +68,7 @@ public class MainForm2Tests
 		{
 			co protocol = new co();
 			protocol.gl.AddRange(new[] { "A", "B" });
-			typeof(MainForm2).GetField("protocols", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new List<co> { protocol });
+			FieldOf("protocols").SetValue(form, new List<co> { protocol });
 			ComboBox protocolBox = Field<ComboBox>(form, "protocolComboBox");
 			protocolBox.Items.Add("P");
 			protocolBox.SelectedIndex = 0;
