@@ -396,7 +396,6 @@ public sealed class MainForm2 : Form
 		rawSendingLabel.TextAlign = ContentAlignment.MiddleLeft;
 		base.AcceptButton = saveButton;
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-		base.CancelButton = saveButton;
 		base.ClientSize = new Size(645, 277);
 		base.Controls.Add(tableLayoutPanel);
 		base.Controls.Add(saveButton);

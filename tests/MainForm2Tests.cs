@@ -42,6 +42,9 @@ public class MainForm2Tests
 		MainForm2 form = new MainForm2();
 		form.Show();
 		Field<NumericUpDown>(form, "maxFrameUpDown").Value = 20;
+		typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Keys.Escape });
+		Assert.False(form.IsDisposed);
+		Assert.Null(Field<string>(form, "settingsText"));
 		Field<Button>(form, "saveButton").PerformClick();
 		Assert.True(form.IsDisposed);
 		Assert.Equal(new[] { "", "", "", "", "", "20", "", "", "", "" }, Field<string>(form, "settingsText").Split('\0'));
