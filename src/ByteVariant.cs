@@ -114,10 +114,10 @@ internal sealed class ByteVariant : ValueNode
 				SetByte((byte)(uint)((UIntPtrVariant)a).afq());
 				break;
 			case ValueKind.UInt16:
-				SetByte((byte)((FloatValue)a).aie());
+				SetByte((byte)((UInt16Value)a).aie());
 				break;
 			case ValueKind.UInt32:
-				SetByte((byte)((DoubleValue)a).aly());
+				SetByte((byte)((UInt32Value)a).aly());
 				break;
 			case ValueKind.UInt64:
 				SetByte((byte)((ULongVariant)a).GetULong());

@@ -84,10 +84,10 @@ internal sealed class ULongVariant : ValueNode
 				SetULong((ulong)((Int64Variant)a).aat());
 				break;
 			case ValueKind.UInt16:
-				SetULong((ulong)((FloatValue)a).aie());
+				SetULong((ulong)((UInt16Value)a).aie());
 				break;
 			case ValueKind.UInt32:
-				SetULong((ulong)((DoubleValue)a).aly());
+				SetULong((ulong)((UInt32Value)a).aly());
 				break;
 			case ValueKind.SByte:
 				SetULong((ulong)((SByteVariant)a).afn());

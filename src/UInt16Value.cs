@@ -1,10 +1,10 @@
 using System;
 
-internal sealed class DoubleValue : ValueNode
+internal sealed class UInt16Value : ValueNode
 {
-	private uint value;
+	private ushort value;
 
-	public uint aly()
+	public ushort aie()
 	{
 		return value;
 	}
@@ -12,18 +12,18 @@ internal sealed class DoubleValue : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return aly();
+		return aie();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	public override void StoreValue(object a)
 	{
-		value = Convert.ToUInt32(a);
+		value = Convert.ToUInt16(a);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	public override ValueKind Kind()
 	{
-		return ValueKind.UInt32;
+		return ValueKind.UInt16;
 	}
 }

@@ -1,10 +1,10 @@
 using System;
 
-internal sealed class FloatValue : ValueNode
+internal sealed class UInt32Value : ValueNode
 {
-	private ushort value;
+	private uint value;
 
-	public ushort aie()
+	public uint aly()
 	{
 		return value;
 	}
@@ -12,18 +12,18 @@ internal sealed class FloatValue : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return aie();
+		return aly();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	public override void StoreValue(object a)
 	{
-		value = Convert.ToUInt16(a);
+		value = Convert.ToUInt32(a);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	public override ValueKind Kind()
 	{
-		return ValueKind.UInt16;
+		return ValueKind.UInt32;
 	}
 }
