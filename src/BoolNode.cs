@@ -4,7 +4,7 @@ internal sealed class BoolNode : ValueNode
 {
 	private bool value;
 
-	public bool wv()
+	public bool GetBool()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class BoolNode : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return wv();
+		return GetBool();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

@@ -18,7 +18,7 @@ internal sealed class ByteVariant : ValueNode
 	{
 		ByteVariant obj = new ByteVariant();
 		obj.SetByte(value);
-		obj.ff(ff());
+		obj.SetFlag(GetFlag());
 		return obj;
 	}
 
@@ -77,11 +77,11 @@ internal sealed class ByteVariant : ValueNode
 
 	public override ValueNode Append(ValueNode a)
 	{
-		ff(a.ff());
+		SetFlag(a.GetFlag());
 		switch (a.Kind())
 		{
 			case ValueKind.Boolean:
-				SetByte(Convert.ToByte(((BoolNode)a).wv()));
+				SetByte(Convert.ToByte(((BoolNode)a).GetBool()));
 				break;
 			case ValueKind.Byte:
 				SetByte(((ByteVariant)a).GetByte());
@@ -93,31 +93,31 @@ internal sealed class ByteVariant : ValueNode
 				SetByte((byte)((IntegerValue)a).Value());
 				break;
 			case ValueKind.SByte:
-				SetByte((byte)((SByteVariant)a).afn());
+				SetByte((byte)((SByteVariant)a).GetSByte());
 				break;
 			case ValueKind.Int64:
-				SetByte((byte)((Int64Variant)a).aat());
+				SetByte((byte)((Int64Variant)a).GetLong());
 				break;
 			case ValueKind.DateTime:
-				SetByte(Convert.ToByte((object)((DateTimeVariant)a).aar()));
+				SetByte(Convert.ToByte((object)((DateTimeVariant)a).GetDateTime()));
 				break;
 			case ValueKind.Double:
-				SetByte((byte)((DoubleNode)a).aic());
+				SetByte((byte)((DoubleNode)a).GetDouble());
 				break;
 			case ValueKind.Single:
-				SetByte((byte)((FloatNode)a).alw());
+				SetByte((byte)((FloatNode)a).GetFloat());
 				break;
 			case ValueKind.IntPtr:
 				SetByte((byte)(int)((NativeIntValue)a).Value());
 				break;
 			case ValueKind.UIntPtr:
-				SetByte((byte)(uint)((UIntPtrVariant)a).afq());
+				SetByte((byte)(uint)((UIntPtrVariant)a).GetUIntPtr());
 				break;
 			case ValueKind.UInt16:
-				SetByte((byte)((UInt16Value)a).aie());
+				SetByte((byte)((UInt16Value)a).GetUShort());
 				break;
 			case ValueKind.UInt32:
-				SetByte((byte)((UInt32Value)a).aly());
+				SetByte((byte)((UInt32Value)a).GetUInt());
 				break;
 			case ValueKind.UInt64:
 				SetByte((byte)((ULongVariant)a).GetULong());

@@ -4,7 +4,7 @@ internal sealed class DateTimeVariant : ValueNode
 {
 	private DateTime value;
 
-	public DateTime aar()
+	public DateTime GetDateTime()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class DateTimeVariant : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return aar();
+		return GetDateTime();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

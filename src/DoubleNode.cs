@@ -4,7 +4,7 @@ internal sealed class DoubleNode : ValueNode
 {
 	private double value;
 
-	public double aic()
+	public double GetDouble()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class DoubleNode : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return aic();
+		return GetDouble();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

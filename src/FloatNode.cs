@@ -4,7 +4,7 @@ internal sealed class FloatNode : ValueNode
 {
 	private float value;
 
-	public float alw()
+	public float GetFloat()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class FloatNode : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return alw();
+		return GetFloat();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

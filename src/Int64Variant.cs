@@ -4,7 +4,7 @@ internal sealed class Int64Variant : ValueNode
 {
 	private long value;
 
-	public long aat()
+	public long GetLong()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class Int64Variant : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return aat();
+		return GetLong();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

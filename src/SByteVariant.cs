@@ -4,7 +4,7 @@ internal sealed class SByteVariant : ValueNode
 {
 	private sbyte value;
 
-	public sbyte afn()
+	public sbyte GetSByte()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class SByteVariant : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return afn();
+		return GetSByte();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

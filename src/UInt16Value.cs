@@ -4,7 +4,7 @@ internal sealed class UInt16Value : ValueNode
 {
 	private ushort value;
 
-	public ushort aie()
+	public ushort GetUShort()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class UInt16Value : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return aie();
+		return GetUShort();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

@@ -4,7 +4,7 @@ internal sealed class UInt32Value : ValueNode
 {
 	private uint value;
 
-	public uint aly()
+	public uint GetUInt()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class UInt32Value : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return aly();
+		return GetUInt();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

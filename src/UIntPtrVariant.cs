@@ -4,7 +4,7 @@ internal sealed class UIntPtrVariant : ValueNode
 {
 	private UIntPtr value;
 
-	public UIntPtr afq()
+	public UIntPtr GetUIntPtr()
 	{
 		return value;
 	}
@@ -12,7 +12,7 @@ internal sealed class UIntPtrVariant : ValueNode
 	[System.Runtime.CompilerServices.SpecialName]
 	public override object BoxedValue()
 	{
-		return afq();
+		return GetUIntPtr();
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]

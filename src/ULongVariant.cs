@@ -53,7 +53,7 @@ internal sealed class ULongVariant : ValueNode
 	{
 		ULongVariant obj = new ULongVariant();
 		obj.SetULong(value);
-		obj.ff(ff());
+		obj.SetFlag(GetFlag());
 		return obj;
 	}
 
@@ -65,11 +65,11 @@ internal sealed class ULongVariant : ValueNode
 
 	public override ValueNode Append(ValueNode a)
 	{
-		ff(a.ff());
+		SetFlag(a.GetFlag());
 		switch (a.Kind())
 		{
 			case ValueKind.Boolean:
-				SetULong((ulong)Convert.ToByte(((BoolNode)a).wv()));
+				SetULong((ulong)Convert.ToByte(((BoolNode)a).GetBool()));
 				break;
 			case ValueKind.Byte:
 				SetULong((ulong)((ByteVariant)a).GetByte());
@@ -81,22 +81,22 @@ internal sealed class ULongVariant : ValueNode
 				SetULong((ulong)((IntegerValue)a).Value());
 				break;
 			case ValueKind.Int64:
-				SetULong((ulong)((Int64Variant)a).aat());
+				SetULong((ulong)((Int64Variant)a).GetLong());
 				break;
 			case ValueKind.UInt16:
-				SetULong((ulong)((UInt16Value)a).aie());
+				SetULong((ulong)((UInt16Value)a).GetUShort());
 				break;
 			case ValueKind.UInt32:
-				SetULong((ulong)((UInt32Value)a).aly());
+				SetULong((ulong)((UInt32Value)a).GetUInt());
 				break;
 			case ValueKind.SByte:
-				SetULong((ulong)((SByteVariant)a).afn());
+				SetULong((ulong)((SByteVariant)a).GetSByte());
 				break;
 			case ValueKind.UInt64:
 				SetULong(((ULongVariant)a).GetULong());
 				break;
 			case ValueKind.DateTime:
-				SetULong(Convert.ToUInt64((object)((DateTimeVariant)a).aar()));
+				SetULong(Convert.ToUInt64((object)((DateTimeVariant)a).GetDateTime()));
 				break;
 			case ValueKind.Object:
 				SetULong(Convert.ToUInt64(((ObjectHolder)a).GetValue()));
@@ -105,13 +105,13 @@ internal sealed class ULongVariant : ValueNode
 				SetULong((ulong)(long)((NativeIntValue)a).Value());
 				break;
 			case ValueKind.UIntPtr:
-				SetULong((ulong)((UIntPtrVariant)a).afq());
+				SetULong((ulong)((UIntPtrVariant)a).GetUIntPtr());
 				break;
 			case ValueKind.Single:
-				SetULong((ulong)((FloatNode)a).alw());
+				SetULong((ulong)((FloatNode)a).GetFloat());
 				break;
 			case ValueKind.Double:
-				SetULong((ulong)((DoubleNode)a).aic());
+				SetULong((ulong)((DoubleNode)a).GetDouble());
 				break;
 			case ValueKind.Null:
 			case ValueKind.String:

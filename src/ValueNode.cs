@@ -2,12 +2,12 @@ internal abstract class ValueNode
 {
 	private bool flag;
 
-	public bool ff()
+	public bool GetFlag()
 	{
 		return flag;
 	}
 
-	public void ff(bool a)
+	public void SetFlag(bool a)
 	{
 		flag = a;
 	}
@@ -34,7 +34,7 @@ internal abstract class ValueNode
 
 	public virtual ValueNode Append(ValueNode a)
 	{
-		ff(a.ff());
+		SetFlag(a.GetFlag());
 		StoreValue(a.BoxedValue());
 		return this;
 	}

@@ -26,16 +26,16 @@ public class VariantTests
 	{
 		ULongVariant large = new ULongVariant();
 		large.SetULong(300);
-		large.ff(true);
+		large.SetFlag(true);
 		ByteVariant small = new ByteVariant();
 		Assert.Same(small, small.Append(large));
 		Assert.Equal((byte)44, small.GetByte());
-		Assert.True(small.ff());
+		Assert.True(small.GetFlag());
 		IntegerValue integer = new IntegerValue();
 		integer.StoreValue(12);
 		large.Append(integer);
 		Assert.Equal(12UL, large.GetULong());
-		Assert.False(large.ff());
+		Assert.False(large.GetFlag());
 	}
 
 	[Fact]
@@ -43,17 +43,17 @@ public class VariantTests
 	{
 		ByteVariant small = new ByteVariant();
 		small.SetByte(5);
-		small.ff(true);
+		small.SetFlag(true);
 		ByteVariant smallCopy = (ByteVariant)small.Clone();
 		small.SetByte(6);
 		Assert.Equal((byte)5, smallCopy.GetByte());
-		Assert.True(smallCopy.ff());
+		Assert.True(smallCopy.GetFlag());
 		ULongVariant large = new ULongVariant();
 		large.SetULong(5);
-		large.ff(true);
+		large.SetFlag(true);
 		ULongVariant largeCopy = (ULongVariant)large.Clone();
 		large.SetULong(6);
 		Assert.Equal(5UL, largeCopy.GetULong());
-		Assert.True(largeCopy.ff());
+		Assert.True(largeCopy.GetFlag());
 	}
 }
