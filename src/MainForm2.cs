@@ -11,7 +11,7 @@ public sealed class MainForm2 : Form
 {
 	private string settingsText;
 
-	private List<co> protocols;
+	private List<Protocol> protocols;
 
 	private IContainer components;
 
@@ -123,7 +123,7 @@ public sealed class MainForm2 : Form
 		{
 			pluginComboBox.Items.Clear();
 			pluginComboBox.Text = null;
-			pluginComboBox.Items.AddRange(protocols[protocolComboBox.SelectedIndex].gl.Cast<object>().ToArray<object>());
+			pluginComboBox.Items.AddRange(protocols[protocolComboBox.SelectedIndex].plugins.Cast<object>().ToArray<object>());
 			pluginComboBox.SelectedIndex = 0;
 		}
 	}

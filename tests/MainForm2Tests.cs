@@ -69,9 +69,9 @@ public class MainForm2Tests
 	{
 		using (MainForm2 form = new MainForm2())
 		{
-			co protocol = new co();
-			protocol.gl.AddRange(new[] { "A", "B" });
-			FieldOf("protocols").SetValue(form, new List<co> { protocol });
+			Protocol protocol = new Protocol();
+			protocol.plugins.AddRange(new[] { "A", "B" });
+			FieldOf("protocols").SetValue(form, new List<Protocol> { protocol });
 			ComboBox protocolBox = Field<ComboBox>(form, "protocolComboBox");
 			protocolBox.Items.Add("P");
 			protocolBox.SelectedIndex = 0;

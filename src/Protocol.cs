@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal sealed class Protocol
+{
+	public List<string> plugins = new List<string>();
+}
