@@ -2,7 +2,7 @@ using BFDX.IO.Ports.Protocol_v1;
 
 internal sealed class SerialPortHelper
 {
-	internal static bool TryReceive(ProSerialPort serialPort, out string errorString)
+	internal static bool CheckMaxFrameLength(ProSerialPort serialPort, out string errorString)
 	{
 		if (serialPort.MaxFrameLengthInByte > 35)
 		{

@@ -55,12 +55,12 @@ public class HelperTests
 	}
 
 	[Fact]
-	public void TryReceiveChecksFrameLength()
+	public void CheckMaxFrameLengthKeepsOneTo35Bytes()
 	{
 		string error;
-		Assert.False(SerialPortHelper.TryReceive(new ProSerialPort { MaxFrameLengthInByte = 0 }, out error));
+		Assert.False(SerialPortHelper.CheckMaxFrameLength(new ProSerialPort { MaxFrameLengthInByte = 0 }, out error));
 		Assert.Equal("最大帧不能小于 1 字节。", error);
-		Assert.True(SerialPortHelper.TryReceive(new ProSerialPort { MaxFrameLengthInByte = 35 }, out error));
+		Assert.True(SerialPortHelper.CheckMaxFrameLength(new ProSerialPort { MaxFrameLengthInByte = 35 }, out error));
 		Assert.Null(error);
 	}
 
