@@ -99,7 +99,7 @@ internal sealed class ByteVariant : ValueNode
 				SetByte((byte)((Int64Variant)a).GetLong());
 				break;
 			case ValueKind.DateTime:
-				SetByte(Convert.ToByte((object)((DateTimeVariant)a).GetDateTime()));
+				SetByte(Convert.ToByte(((DateTimeVariant)a).GetDateTime()));
 				break;
 			case ValueKind.Double:
 				SetByte((byte)((DoubleNode)a).GetDouble());

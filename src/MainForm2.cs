@@ -67,7 +67,6 @@ public sealed class MainForm2 : Form
 
 	private void SaveSettings()
 	{
-		int num = (int)maxFrameUpDown.Value;
 		settingsText = string.Concat(new object[]
 		{
 			protocolComboBox.Text,
@@ -80,7 +79,7 @@ public sealed class MainForm2 : Form
 			"\0",
 			methodComboBox.Text,
 			"\0",
-			num,
+			(int)maxFrameUpDown.Value,
 			"\0",
 			receivedComboBox.Text,
 			"\0",
@@ -96,10 +95,7 @@ public sealed class MainForm2 : Form
 	{
 		if (!string.IsNullOrEmpty(settingsText))
 		{
-			string[] array = settingsText.Split(new char[]
-			{
-				'\0'
-			});
+			string[] array = settingsText.Split('\0');
 			if (array.Length == 10)
 			{
 				protocolComboBox.Text = array[0];
@@ -118,12 +114,11 @@ public sealed class MainForm2 : Form
 
 	private void OnProtocolSelected(object a, EventArgs @as)
 	{
-		bool flag = protocolComboBox.SelectedIndex != -1;
-		if (flag)
+		if (protocolComboBox.SelectedIndex != -1)
 		{
 			pluginComboBox.Items.Clear();
 			pluginComboBox.Text = null;
-			pluginComboBox.Items.AddRange(protocols[protocolComboBox.SelectedIndex].plugins.Cast<object>().ToArray<object>());
+			pluginComboBox.Items.AddRange(protocols[protocolComboBox.SelectedIndex].plugins.Cast<object>().ToArray());
 			pluginComboBox.SelectedIndex = 0;
 		}
 	}

@@ -69,10 +69,10 @@ internal sealed class ULongVariant : ValueNode
 		switch (a.Kind())
 		{
 			case ValueKind.Boolean:
-				SetULong((ulong)Convert.ToByte(((BoolNode)a).GetBool()));
+				SetULong(Convert.ToByte(((BoolNode)a).GetBool()));
 				break;
 			case ValueKind.Byte:
-				SetULong((ulong)((ByteVariant)a).GetByte());
+				SetULong(((ByteVariant)a).GetByte());
 				break;
 			case ValueKind.Int16:
 				SetULong((ulong)((Int16Value)a).GetShortValue());
@@ -84,10 +84,10 @@ internal sealed class ULongVariant : ValueNode
 				SetULong((ulong)((Int64Variant)a).GetLong());
 				break;
 			case ValueKind.UInt16:
-				SetULong((ulong)((UInt16Value)a).GetUShort());
+				SetULong(((UInt16Value)a).GetUShort());
 				break;
 			case ValueKind.UInt32:
-				SetULong((ulong)((UInt32Value)a).GetUInt());
+				SetULong(((UInt32Value)a).GetUInt());
 				break;
 			case ValueKind.SByte:
 				SetULong((ulong)((SByteVariant)a).GetSByte());
@@ -96,7 +96,7 @@ internal sealed class ULongVariant : ValueNode
 				SetULong(((ULongVariant)a).GetULong());
 				break;
 			case ValueKind.DateTime:
-				SetULong(Convert.ToUInt64((object)((DateTimeVariant)a).GetDateTime()));
+				SetULong(Convert.ToUInt64(((DateTimeVariant)a).GetDateTime()));
 				break;
 			case ValueKind.Object:
 				SetULong(Convert.ToUInt64(((ObjectHolder)a).GetValue()));
